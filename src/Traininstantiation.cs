@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Traininstantiation : MonoBehaviour {
+	
+	// Use this for initialization	
+	void Awake ()
+	{
+		// Loads prefab Trainupgrade/Train{n} from Resources and places it at this object's
+		// position and rotation.
+		GameObject go1 = (GameObject)Instantiate(Resources.Load("Trainupgrade/Train"+Menu.Trainnumber) as GameObject, transform.position, transform.rotation);	
+	}
+}
