@@ -19,6 +19,9 @@ public static class Program {
 				n = int.Parse(args[i]);
 		}
 		switch (args.Length > 0 ? args[0] : "") {
+			case "menu":
+				MenuScene.Play();
+				return 0;
 			case "loading":
 				LoadingScene.Play(n);
 				return 0;
