@@ -22,6 +22,9 @@ public static class Program {
 			case "menu":
 				MenuScene.Play();
 				return 0;
+			case "level":
+				LevelScene.Play(n);
+				return 0;
 			case "loading":
 				LoadingScene.Play(n);
 				return 0;
