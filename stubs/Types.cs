@@ -22,7 +22,7 @@ namespace UnityEngine {
 
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Clamp01(t);
 
-		public override string ToString() => FormattableString.Invariant($"({x:0.##}, {y:0.##}, {z:0.##})");
+		public override string ToString() => FormattableString.Invariant($"({x:0.###}, {y:0.###}, {z:0.###})");
 	}
 
 	// Keeps the Euler angles, applied as in Unity: z, then x, then y.

@@ -100,6 +100,6 @@ public class LevelTests {
 		Console.SetOut(drawn);
 		GameObject.Find("Camera").SendMessage("OnDrawGizmosSelected");
 		Console.SetOut(stdout);
-		Assert.Equal("Gizmos: RGBA(1, 0.92, 0.016, 1) sphere at (-0.26, 0.87, -9.7), radius 0.1", drawn.ToString().Trim());
+		Assert.Equal("Gizmos: RGBA(1, 0.92, 0.016, 1) sphere at (-0.26, 0.875, -9.7), radius 0.1", drawn.ToString().Trim());
 	}
 }
