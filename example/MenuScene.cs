@@ -5,7 +5,7 @@ using UnityEngine;
 public static class MenuScene {
 	public static readonly string[] Markers = { "Intro", "camview2", "camview3", "camview4", "camview5", "camviewtop" };
 	// The settings panel starts out of sight, where Settingsdown puts it.
-	static readonly string[] Panel = { "Bribevia", "Footerup", "Footerdown", "Sound", "Setmoregames", "Sethome", "Facebook", "Settingstitle" };
+	public static readonly string[] Panel = { "Bribevia", "Footerup", "Footerdown", "Sound", "Setmoregames", "Sethome", "Facebook", "Settingstitle" };
 	static readonly float[] PanelX = { 0.5f, 0.5f, 0.5f, 1.29f, 0.7f, -0.68f, 0.8f, 0.5f };
 	static readonly float[] PanelY = { -1.5f, 1.5f, -1.5f, 0.05f, -1.5f, 0.05f, -1.5f, 1.5f };
 

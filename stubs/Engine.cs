@@ -25,12 +25,9 @@ namespace UnityEngine {
 			return copy;
 		}
 
-		public static void Destroy(Object o) {
-			o.destroyed = true;
-			if (o is Component c)
-				c.gameObject.components.Remove(c);
-			else
-				GameObject.scene.Remove((GameObject)o);
+		public static void Destroy(Component component) {
+			component.destroyed = true;
+			component.gameObject.components.Remove(component);
 		}
 	}
 

@@ -143,14 +143,16 @@ namespace UnityEngine {
 	public static class Physics {
 		internal static readonly HashSet<(int, int)> ignored = new HashSet<(int, int)>();
 
+		static (int, int) Pair(int layer1, int layer2) => (Math.Min(layer1, layer2), Math.Max(layer1, layer2));
+
 		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) {
 			if (ignore)
-				ignored.Add((Math.Min(layer1, layer2), Math.Max(layer1, layer2)));
+				ignored.Add(Pair(layer1, layer2));
 			else
-				ignored.Remove((Math.Min(layer1, layer2), Math.Max(layer1, layer2)));
+				ignored.Remove(Pair(layer1, layer2));
 		}
 
-		public static bool GetIgnoreLayerCollision(int layer1, int layer2) => ignored.Contains((Math.Min(layer1, layer2), Math.Max(layer1, layer2)));
+		public static bool GetIgnoreLayerCollision(int layer1, int layer2) => ignored.Contains(Pair(layer1, layer2));
 	}
 
 	public class AnimationState {

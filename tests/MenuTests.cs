@@ -55,7 +55,7 @@ public class MenuTests {
 	[Fact]
 	public void SettingsSlidesThePanelInThenOut() {
 		MenuScene.Build();
-		string[] names = { "Bribevia", "Footerup", "Footerdown", "Sound", "Setmoregames", "Sethome", "Facebook", "Settingstitle" };
+		string[] names = MenuScene.Panel;
 		float[] x = names.Select(n => GameObject.Find(n).transform.position.x).ToArray(), y = names.Select(n => GameObject.Find(n).transform.position.y).ToArray();
 		Host.Frame();
 		Settings.mee.Settingsup();
