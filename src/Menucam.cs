@@ -48,9 +48,9 @@ public class Menucam : MonoBehaviour {
             transform.LookAt(Player1.transform);
         }
         else if (Menu.inlevel) {
-           // This starts a new coroutine every frame while in a level, so speed keeps being reset
-           // to 0.5 and set to 2 half a second later by earlier coroutines.
-           StartCoroutine(waitforspeed());
+           // The first frame in a level starts the ease at speed 0.5, which rises to 2 half a
+           // second later.
+           if (speed == 0) StartCoroutine(waitforspeed());
             
             transform.position = Vector3.Lerp(transform.position, GameObject.Find("camviewtop").transform.position, speed* Time.deltaTime);
             

@@ -50,6 +50,8 @@ public class loading : MonoBehaviour {
        float progress = Application.GetStreamProgressForLevel(""+levelname);
 		
 		StartCoroutine(waittoload(progress));
+		// One wait is enough: Update stops here and the coroutine runs on, so the level loads once.
+		enabled = false;
 	}
 
     IEnumerator waittoload(float sec)

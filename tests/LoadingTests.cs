@@ -19,5 +19,8 @@ public class LoadingTests {
 		Assert.InRange(GameObject.Find("Loadingtrain").transform.position.x, 0.05f, 0.59f);
 		Host.Run(0.2f);
 		Assert.Equal("Level3", Application.loadedLevelName);
+		Menu.Levelnumber = 4;
+		Host.Run(1.1f);
+		Assert.Equal("Level3", Application.loadedLevelName);
 	}
 }

@@ -17,7 +17,13 @@ public class MenuTests {
 		Assert.Equal("camview5", MenuScene.Nearest());
 		Menu.isupgrade = false;
 		Menu.inlevel = true;
-		Host.Run(5);
+		Host.Run(1);
+		Transform camera = GameObject.Find("Main Camera").transform;
+		Vector3 top = GameObject.Find("camviewtop").transform.position;
+		float gap = (top - camera.position).magnitude;
+		Host.Frame();
+		Assert.Equal(1 - 2 * Time.deltaTime, (top - camera.position).magnitude / gap, 3);
+		Host.Run(4);
 		Assert.Equal("camviewtop", MenuScene.Nearest());
 	}
 
