@@ -5,7 +5,7 @@ public class Settings : MonoBehaviour
     public static Settings mee;
     GameObject Bribevia;
     GameObject Footerup;
-    GameObject Footerdwon;
+    GameObject Footerdown;
     GameObject Sound;
     GameObject Setmoregames;    
     GameObject Sethome;
@@ -19,8 +19,7 @@ public class Settings : MonoBehaviour
        
         Bribevia = GameObject.Find("Bribevia");
         Footerup = GameObject.Find("Footerup");
-        // The field is spelled Footerdwon but it holds the object named "Footerdown".
-        Footerdwon = GameObject.Find("Footerdown");
+        Footerdown = GameObject.Find("Footerdown");
         Sound = GameObject.Find("Sound");
         Setmoregames = GameObject.Find("Setmoregames");
         Sethome = GameObject.Find("Sethome");
@@ -36,9 +35,9 @@ public class Settings : MonoBehaviour
         iTween.MoveTo(Bribevia, iTween.Hash("y", 0.2, "time", 0.05, "delay", 0.05, "easetype", "easeOutExpo"));
         iTween.FadeTo(Bribevia, iTween.Hash("alpha", 0.5, "time", 1, "delay", 1.5, "easetype", "easeOutExpo"));
         iTween.MoveTo(Footerup, iTween.Hash("y", 0.88, "time", 0.25, "delay", 1.75, "easetype", "easeOutExpo"));
-        iTween.MoveTo(Footerdwon, iTween.Hash("y", 0, "time", 0.25, "delay", 1.75, "easetype", "easeOutExpo"));
+        iTween.MoveTo(Footerdown, iTween.Hash("y", 0, "time", 0.25, "delay", 1.75, "easetype", "easeOutExpo"));
         iTween.MoveTo(Sound, iTween.Hash("x", 0.6, "time", 0.25, "delay", 1.95, "easetype", "easeOutExpo"));
-        iTween.MoveTo(Setmoregames.gameObject, iTween.Hash("y", 0.025, "time", 0.25, "delay", 1.85, "easetype", "easeOutExpo"));
+        iTween.MoveTo(Setmoregames, iTween.Hash("y", 0.025, "time", 0.25, "delay", 1.85, "easetype", "easeOutExpo"));
         iTween.MoveTo(Sethome, iTween.Hash("x", 0.2, "time", 0.25, "delay", 1.95, "easetype", "easeOutExpo"));
         iTween.MoveTo(Facebook, iTween.Hash("y", 0.18, "time", 0.25, "delay", 2.25, "easetype", "easeOutExpo"));
         iTween.MoveTo(Title, iTween.Hash("y", 0.92, "time", 1, "delay", 1.5, "easetype", "easeOutExpo"));
@@ -54,7 +53,7 @@ public class Settings : MonoBehaviour
         iTween.MoveTo(Bribevia, iTween.Hash("y", -1.5, "time", 0.29f, "delay", 0.5, "easetype", "easeInExpo"));
         iTween.FadeTo(Bribevia, iTween.Hash("alpha", 0, "time", 0.2, "delay", 0.3, "easetype", "easeInExpo"));
         iTween.MoveTo(Footerup, iTween.Hash("y", 1.5, "time", 0.29f, "delay", 0.5, "easetype", "easeInExpo"));
-        iTween.MoveTo(Footerdwon, iTween.Hash("y", -1.5, "time", 0.25f, "delay", 0.3, "easetype", "easeInExpo"));
+        iTween.MoveTo(Footerdown, iTween.Hash("y", -1.5, "time", 0.25f, "delay", 0.3, "easetype", "easeInExpo"));
         iTween.MoveTo(Sound, iTween.Hash("x", 1.29, "time", 0.29f, "delay", 0.5, "easetype", "easeInExpo"));
         iTween.MoveTo(Setmoregames, iTween.Hash("y",-1.5, "time", 0.29f, "delay", 0.5, "easetype", "easeInExpo"));
         iTween.MoveTo(Sethome, iTween.Hash("x", -0.68, "time", 0.29f, "delay", 0.5, "easetype", "easeInExpo"));
