@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class Guitexscale : MonoBehaviour {
 	
-	public static float ydashval, zval;
+	public static float widthdivisor, heightdivisor;
 	
-	// Screen.width/ydashval and Screen.width/zval give the inset's width and height from the
-	// refWidth layout, scaled by Screen.width/refWidth.
+	// Screen.width/widthdivisor and Screen.width/heightdivisor give the inset's width and height
+	// from the refWidth layout, scaled by Screen.width/refWidth.
 	public static void buttoncalculations(float width, float height, float refWidth, float refHeight)
 	{
-		ydashval = refWidth/width;
-		zval = refWidth/height;
+		widthdivisor = refWidth/width;
+		heightdivisor = refWidth/height;
 	}
 }

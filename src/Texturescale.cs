@@ -14,7 +14,7 @@ public class Texturescale : MonoBehaviour {
 				// Each child is resized from its 1280x720 layout, with both sides divided into
 				// Screen.width.
 				t.guiTexture.pixelInset  = 
-					new Rect(0, 0, Screen.width/Guitexscale.ydashval, Screen.width/Guitexscale.zval);
+					new Rect(0, 0, Screen.width/Guitexscale.widthdivisor, Screen.width/Guitexscale.heightdivisor);
 		}
 	}
 	

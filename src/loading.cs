@@ -33,7 +33,7 @@ public class loading : MonoBehaviour {
 		
 			// Both sides divide Screen.width, so each child scales with screen width alone.
 			t.guiTexture.pixelInset  = 
-				new Rect(0, 0, Screen.width/Guitexscale.ydashval, Screen.width/Guitexscale.zval);
+				new Rect(0, 0, Screen.width/Guitexscale.widthdivisor, Screen.width/Guitexscale.heightdivisor);
 	}
 	
 	
