@@ -45,7 +45,7 @@ public class Menucam : MonoBehaviour {
             // frame, so the camera eases in and never quite arrives; at 60 fps, 1.5/60 closes 2.5%
             // per frame.
             transform.position = Vector3.Lerp(transform.position, GameObject.Find("camview5").transform.position, 1.5f * Time.deltaTime);
-            transform.LookAt(Player1.transform);
+            transform.LookAt(Player1);
         }
         else if (Menu.inlevel) {
            // The first frame in a level starts the ease at speed 0.5, which rises to 2 half a
@@ -54,7 +54,7 @@ public class Menucam : MonoBehaviour {
             
             transform.position = Vector3.Lerp(transform.position, GameObject.Find("camviewtop").transform.position, speed* Time.deltaTime);
             
-            transform.LookAt(Player1.transform);
+            transform.LookAt(Player1);
         }
         else
         {
@@ -68,17 +68,17 @@ public class Menucam : MonoBehaviour {
             if (camview == 2)
             {
                 transform.position = Vector3.Lerp(transform.position, GameObject.Find("camview2").transform.position, 1.5f * Time.deltaTime);
-                transform.LookAt(Player1.transform);
+                transform.LookAt(Player1);
             }
             if (camview == 3)
             {
                 transform.position = Vector3.Lerp(transform.position, GameObject.Find("camview3").transform.position, 1.5f * Time.deltaTime);
-                transform.LookAt(Player1.transform);
+                transform.LookAt(Player1);
             }
             if (camview == 4)
             {
                 transform.position = Vector3.Lerp(transform.position, GameObject.Find("camview4").transform.position, 1.5f * Time.deltaTime);
-                transform.LookAt(Player1.transform);
+                transform.LookAt(Player1);
             }
 
             if (camview == 5)

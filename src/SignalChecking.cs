@@ -20,8 +20,8 @@ public class SignalChecking : MonoBehaviour {
 		// lookups.
 		if(GreenLight){
 			GreenSignalIsActivated = false;
-			GreenLight.gameObject.SetActive(false);
-			YellowLight.gameObject.SetActive(false);
+			GreenLight.SetActive(false);
+			YellowLight.SetActive(false);
 		}
 	}
 	
@@ -29,7 +29,7 @@ public class SignalChecking : MonoBehaviour {
 	void Update () {
 	
 		// This is true only after ChangeTheSignal has shown the green light.
-		if(frontcheck.TrafficSignal && GreenLight.gameObject.activeInHierarchy){
+		if(frontcheck.TrafficSignal && GreenLight.activeInHierarchy){
 		
 			GreenSignalIsActivated = true;
 			Debug.Log(" The Green Signal Is Activated");
@@ -48,9 +48,9 @@ public class SignalChecking : MonoBehaviour {
 	
 		Debug.Log(" In the Traffic Signal Function");
 		
-		RedLight.gameObject.SetActive(false);
-		YellowLight.gameObject.SetActive(false);
-		GreenLight.gameObject.SetActive(true);
+		RedLight.SetActive(false);
+		YellowLight.SetActive(false);
+		GreenLight.SetActive(true);
 	}
 	
 	void OnTriggerEnter (Collider col)

@@ -7,6 +7,6 @@ public class Traininstantiation : MonoBehaviour {
 	{
 		// Loads prefab Trainupgrade/Train{n} from Resources and places it at this object's
 		// position and rotation.
-		GameObject go1 = (GameObject)Instantiate(Resources.Load("Trainupgrade/Train"+Menu.Trainnumber) as GameObject, transform.position, transform.rotation);	
+		Instantiate(Resources.Load("Trainupgrade/Train"+Menu.Trainnumber) as GameObject, transform.position, transform.rotation);	
 	}
 }

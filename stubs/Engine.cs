@@ -102,7 +102,6 @@ namespace UnityEngine {
 		}
 
 		public Transform transform { get; }
-		public GameObject gameObject => this;
 		public GUITexture guiTexture => GetComponent<GUITexture>();
 		public Animation animation => GetComponent<Animation>();
 		public bool activeSelf => active;
