@@ -6,8 +6,7 @@ public class Menumove : MonoBehaviour {
 	void Start () 
 	{
        
-        // -1 keeps the screen from sleeping while the menu is shown.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			StartCoroutine( waitforstart());
 			rigidbody.maxAngularVelocity = 50.0f;
 		// Layer 8 ignores the default layer but still collides with itself.

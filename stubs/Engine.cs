@@ -172,7 +172,7 @@ namespace UnityEngine {
 			frames = 0;
 			Time.time = 0;
 			Input.clicked = false;
-			Screen.sleepTimeout = -2;
+			Screen.sleepTimeout = SleepTimeout.SystemSetting;
 			AudioListener.volume = 1;
 			Physics.ignored.Clear();
 			Resources.assets.Clear();

@@ -69,7 +69,11 @@ namespace UnityEngine {
 	}
 
 	public static class Screen {
-		public static int width = 1280, height = 720, sleepTimeout = -2;
+		public static int width = 1280, height = 720, sleepTimeout = SleepTimeout.SystemSetting;
+	}
+
+	public static class SleepTimeout {
+		public const int NeverSleep = -1, SystemSetting = -2;
 	}
 
 	public struct Rect {
