@@ -39,9 +39,7 @@ public class loading : MonoBehaviour {
 	
 	
 	
-		iTween.MoveTo(GameObject.Find
-
-("Loadingtrain"),iTween.Hash("x",0.6,"time",15,"delay",0.5, "easeType", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("Loadingtrain"),iTween.Hash("x",0.6,"time",15,"delay",0.5, "easeType", "easeOutExpo"));
 		
 	}
 	void Update () {

@@ -1,5 +1,3 @@
-using ChartboostSDK;
-
 namespace ChartboostSDK
 {
     /// <summary>
