@@ -1,9 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// The values are explicit; keep them when adding or reordering members.
+/// </summary>
 public enum AN_PlusBtnAnnotation {
-	/// <summary>
-	/// The values are explicit; keep them when adding or reordering members.
-	/// </summary>
 	ANNOTATION_NONE = 0,
 	ANNOTATION_BUBBLE = 1,
 	ANNOTATION_INLINE = 2

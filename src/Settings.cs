@@ -31,7 +31,7 @@ public class Settings : MonoBehaviour
     public void Settingsup()
     {
         // Settingsup moves things in with easeOutExpo and staggered delays from 0.05 to 3 seconds,
-        // so the title and footers arrive before the sound, home and Facebook controls.
+        // so the title and footers set off before the sound, home and Facebook controls.
         iTween.MoveTo(Bribevia, iTween.Hash("y", 0.2, "time", 0.05, "delay", 0.05, "easetype", "easeOutExpo"));
         iTween.FadeTo(Bribevia, iTween.Hash("alpha", 0.5, "time", 1, "delay", 1.5, "easetype", "easeOutExpo"));
         iTween.MoveTo(Footerup, iTween.Hash("y", 0.88, "time", 0.25, "delay", 1.75, "easetype", "easeOutExpo"));

@@ -10,7 +10,7 @@ public class tweentexture1 : MonoBehaviour {
 	}
 	public void tweenagain()
 	{
-		// Each call queues another fade to 0.4 one millisecond later.
+		// Each call queues another fade to 0.4 a second later.
 		iTween.FadeTo(this.gameObject,iTween.Hash("alpha",0.4,"time",0.001,"delay",1));
 		
 		// tweenagain and tweenagain2 chain through OnComplete, shaking 0.1 along x with no end.

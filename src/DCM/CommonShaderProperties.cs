@@ -3,12 +3,12 @@ using UnityEngine;
 
 namespace DCM
 {
+	/// <summary>
+	/// Member names spell Unity shader property names, so ToString() gives the property name.
+	/// </summary>
 	[Serializable]
 	public enum CommonShaderProperties
 	{
-		/// <summary>
-		/// Member names spell Unity shader property names, so ToString() gives the property name.
-		/// </summary>
 		_MainTex,
 		_BumpMap,
 		_Cube,

@@ -31,11 +31,11 @@ namespace AppodealAds.Unity.Common
         void onVideoClicked();
     }
     
+    /// <summary>
+    /// Only the reward amount and the load failure message carry data.
+    /// </summary>
     internal interface IAdListener
     {
-        /// <summary>
-        /// Only the reward amount and the load failure message carry data.
-        /// </summary>
         void FireRewardUser(int amount);
         void FireAdLoaded();
         void FireAdFailedToLoad(string message);
